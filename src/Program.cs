@@ -75,8 +75,8 @@ namespace ADL5240_3_rev0
             mydevice.ControlEndPt.Value = 0;
             mydevice.ControlEndPt.Index = 0;
             mydevice.ControlEndPt.Direction = CyConst.DIR_TO_DEVICE;
-            mydevice.ControlEndPt.Value = 0;
-            // The first transfer sends Value 0 in serial mode.
+            mydevice.ControlEndPt.Value = 63;
+            // The first transfer sends step code 63, the slider's 0 dB, in serial mode.
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
             Application.Run(mainform);
         }
@@ -95,11 +95,11 @@ namespace ADL5240_3_rev0
 
         static void button8_Click(object sender, EventArgs e)
         {
-            if ((float.Parse(mainform.textBox8.Text) >= 0.0) && (float.Parse(mainform.textBox8.Text) <= 31.5))
+            if (float.TryParse(mainform.textBox8.Text, out float atten) && (atten >= 0.0) && (atten <= 31.5))
             {
                 // Doubling turns dB into slider steps, and the int cast truncates, so 0.7 becomes
                 // step 1 (0.5 dB). The range check keeps the result within 0 to 63. Text that is
-                // not a number makes float.Parse throw.
+                // not a number fails TryParse and is ignored.
                 mainform.vScrollBar1.Value = (int)(2 * float.Parse(mainform.textBox8.Text));
                 // Setting Value in code does not raise Scroll, so the handler is called directly
                 // to update the boxes and send the code.
@@ -109,7 +109,7 @@ namespace ADL5240_3_rev0
 
         static void button7_Click(object sender, EventArgs e)
         {
-            if ((float.Parse(mainform.textBox7.Text) >= 0.0) && (float.Parse(mainform.textBox7.Text) <= 31.5))
+            if (float.TryParse(mainform.textBox7.Text, out float atten) && (atten >= 0.0) && (atten <= 31.5))
             {
                 mainform.vScrollBar1.Value = (int)(2 * float.Parse(mainform.textBox7.Text));
                 vScrollBar1_Scroll(null, null);
@@ -118,7 +118,7 @@ namespace ADL5240_3_rev0
 
         static void button6_Click(object sender, EventArgs e)
         {
-            if ((float.Parse(mainform.textBox6.Text) >= 0.0) && (float.Parse(mainform.textBox6.Text) <= 31.5))
+            if (float.TryParse(mainform.textBox6.Text, out float atten) && (atten >= 0.0) && (atten <= 31.5))
             {
                 mainform.vScrollBar1.Value = (int)(2 * float.Parse(mainform.textBox6.Text));
                 vScrollBar1_Scroll(null, null);
@@ -127,7 +127,7 @@ namespace ADL5240_3_rev0
 
         static void button5_Click(object sender, EventArgs e)
         {
-            if ((float.Parse(mainform.textBox5.Text) >= 0.0) && (float.Parse(mainform.textBox5.Text) <= 31.5))
+            if (float.TryParse(mainform.textBox5.Text, out float atten) && (atten >= 0.0) && (atten <= 31.5))
             {
                 mainform.vScrollBar1.Value = (int)(2 * float.Parse(mainform.textBox5.Text));
                 vScrollBar1_Scroll(null, null);
@@ -136,7 +136,7 @@ namespace ADL5240_3_rev0
 
         static void button4_Click(object sender, EventArgs e)
         {
-            if ((float.Parse(mainform.textBox4.Text) >= 0.0) && (float.Parse(mainform.textBox4.Text) <= 31.5))
+            if (float.TryParse(mainform.textBox4.Text, out float atten) && (atten >= 0.0) && (atten <= 31.5))
             {
                 mainform.vScrollBar1.Value = (int)(2 * float.Parse(mainform.textBox4.Text));
                 vScrollBar1_Scroll(null, null);
@@ -145,7 +145,7 @@ namespace ADL5240_3_rev0
 
         static void button3_Click(object sender, EventArgs e)
         {
-            if ((float.Parse(mainform.textBox3.Text) >= 0.0) && (float.Parse(mainform.textBox3.Text) <= 31.5))
+            if (float.TryParse(mainform.textBox3.Text, out float atten) && (atten >= 0.0) && (atten <= 31.5))
             {
                 mainform.vScrollBar1.Value = (int)(2 * float.Parse(mainform.textBox3.Text));
                 vScrollBar1_Scroll(null, null);
@@ -154,7 +154,7 @@ namespace ADL5240_3_rev0
 
         static void button2_Click(object sender, EventArgs e)
         {
-            if ((float.Parse(mainform.textBox2.Text) >= 0.0) && (float.Parse(mainform.textBox2.Text) <= 31.5))
+            if (float.TryParse(mainform.textBox2.Text, out float atten) && (atten >= 0.0) && (atten <= 31.5))
             {
                 mainform.vScrollBar1.Value = (int)(2 * float.Parse(mainform.textBox2.Text));
                 vScrollBar1_Scroll(null, null);
@@ -163,7 +163,7 @@ namespace ADL5240_3_rev0
 
         static void button1_Click(object sender, EventArgs e)
         {
-            if ((float.Parse(mainform.textBox1.Text) >= 0.0) && (float.Parse(mainform.textBox1.Text) <= 31.5))
+            if (float.TryParse(mainform.textBox1.Text, out float atten) && (atten >= 0.0) && (atten <= 31.5))
             {
                 mainform.vScrollBar1.Value = (int)(2 * float.Parse(mainform.textBox1.Text));
                 vScrollBar1_Scroll(null, null);

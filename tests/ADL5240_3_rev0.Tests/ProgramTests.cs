@@ -53,12 +53,13 @@ namespace ADL5240_3_rev0.Tests
         }
 
         [Fact]
-        public void StartLoadsFirmwareSendsSerialZeroAndShowsDefaults()
+        public void StartLoadsFirmwareSendsSerialCode63AndShowsDefaults()
         {
             string output = program.Output.ToString();
             int reset = output.IndexOf("Reset(1)"), load = output.IndexOf("LoadExternalRam ADL5240_3.hex");
-            int release = output.IndexOf("Reset(0)"), first = output.IndexOf("ReqCode=0xDD Value=0 Index=0 Length=2");
+            int release = output.IndexOf("Reset(0)"), first = output.IndexOf("XferData");
             Assert.True(0 <= reset && reset < load && load < release && release < first, output);
+            Assert.StartsWith("XferData ReqCode=0xDD Value=63 Index=0 Length=2", output.Substring(first));
             Assert.Equal("0 63 0 0.5 1.0 2.0 4.0 8.0 16.0 31.5 True", program.StartState);
         }
 
