@@ -57,7 +57,7 @@ namespace ADL5240_3_rev0
             if (myusbdevicelist.Count == 0)
             {
                 MessageBox.Show("Contoso RFG USB adapter not found");
-                System.Windows.Forms.Application.Exit();
+                Application.Exit();
                 return;
             }
             //Load Firmware
@@ -72,7 +72,6 @@ namespace ADL5240_3_rev0
             // Request 0xDD selects serial control and 0xEE selects parallel, the same mapping the
             // scroll handler uses.
             mydevice.ControlEndPt.ReqCode = 0xDD;
-            mydevice.ControlEndPt.Value = 0;
             mydevice.ControlEndPt.Index = 0;
             mydevice.ControlEndPt.Direction = CyConst.DIR_TO_DEVICE;
             mydevice.ControlEndPt.Value = 63;
