@@ -177,13 +177,12 @@ namespace ADL5240_3_rev0
             else mydevice.ControlEndPt.ReqCode = 0xDD;
             // The slider counts half-dB steps, so the shown attenuation is the value halved, for
             // example 63 to 31.5. The gain box shows the same 63 minus value as the step code.
-            mainform.textBox_atten.Text = string.Format("{0}", (mainform.vScrollBar1.Value ) / 2f);
-            mainform.textBox_gain.Text = string.Format("{0}", 63f-(mainform.vScrollBar1.Value));
-            mydevice.ControlEndPt.Value = (ushort)mainform.vScrollBar1.Value;
+            mainform.textBox_atten.Text = string.Format("{0}", mainform.vScrollBar1.Value / 2f);
+            mainform.textBox_gain.Text = string.Format("{0}", 63f - mainform.vScrollBar1.Value);
             // The board takes the complement of the slider position: the step code is 63 minus the
             // half-dB count. For example, 4.0 dB is slider 8 and sends 55, while 31.5 dB is slider
             // 63 and sends 0.
-            mydevice.ControlEndPt.Value = (ushort)(63 - mydevice.ControlEndPt.Value);
+            mydevice.ControlEndPt.Value = (ushort)(63 - mainform.vScrollBar1.Value);
             // The step code travels in the request Value. The two-byte buffer only fills the data
             // phase.
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
